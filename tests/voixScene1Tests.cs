@@ -1,0 +1,52 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+public class voixScene1Tests
+{
+    private StringWriter sortie = new StringWriter();
+    private voixScene1 scene = Player.Open();
+
+    private string Dire(string source, params string[] phrases)
+    {
+        Console.SetOut(sortie);
+        foreach (var phrase in phrases)
+        {
+            Player.Frame(scene, phrase, 0f);
+        }
+        return string.Join(" ", sortie.ToString().TrimEnd().Split(Environment.NewLine).Where(ligne => ligne.StartsWith(source)).Select(ligne => ligne.Substring(source.Length)));
+    }
+
+    [Fact]
+    public void Radio()
+    {
+        Assert.Equal("chaine 1 stop chaine 3 stop chaine 1 stop", Dire("sonRadio: ", "allumer la radio", "chaine precedente", "suivant", "éteindre la radio"));
+    }
+
+    [Fact]
+    public void Repondeur()
+    {
+        Assert.Equal("message 1 stop message 2 stop message 1 stop", Dire("sonMsg: ", "répondeur", "message suivant", "message suivant", "raccrocher"));
+    }
+
+    [Fact]
+    public void StopEtPhraseInconnue()
+    {
+        Assert.Equal("non reconnu : bonjour", Dire("", "bonjour"));
+        Assert.Equal("Radio: chaine 1 Msg: message 1 Msg: stop Radio: stop", Dire("son", "radio", "message", "stop"));
+    }
+
+    [Fact]
+    public void TempsEtEchap()
+    {
+        Player.Frame(scene, null, 99f);
+        Assert.Null(SceneManager.loaded);
+        Player.Frame(scene, null, 1f);
+        Assert.Equal("Scène 2", SceneManager.loaded);
+        Player.Frame(scene, "escape", 0f);
+        Assert.True(Application.quit);
+    }
+}
