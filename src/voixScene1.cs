@@ -67,6 +67,11 @@ public class voixScene1 : MonoBehaviour
         }
     }
 
+    void OnDestroy()
+    {
+        keywordRecognizer.Dispose();
+    }
+
     private void Radio()
     {
         choix.text = "Radio";

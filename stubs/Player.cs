@@ -29,6 +29,10 @@ public static class Player
         Input.key = line == null || KeywordRecognizer.listening.Hear(line) ? null : line;
         Time.deltaTime = deltaTime;
         Call(scene, "Update");
+        if (SceneManager.loaded != null)
+        {
+            Call(scene, "OnDestroy");
+        }
     }
 
     public static void Main()

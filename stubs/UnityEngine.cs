@@ -108,11 +108,15 @@ namespace UnityEngine.Windows.Speech
             listening = this;
         }
 
+        public void Dispose()
+        {
+            listening = null;
+        }
+
         public bool Hear(string phrase)
         {
             if (Array.IndexOf(keywords, phrase) < 0)
             {
-                Console.WriteLine("non reconnu : " + phrase);
                 return false;
             }
             OnPhraseRecognized(new PhraseRecognizedEventArgs { text = phrase });

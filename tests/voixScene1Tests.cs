@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.Windows.Speech;
 using Xunit;
 
 public class voixScene1Tests
@@ -17,7 +18,7 @@ public class voixScene1Tests
         {
             Player.Frame(scene, phrase, 0f);
         }
-        return string.Join(" ", sortie.ToString().TrimEnd().Split(Environment.NewLine).Where(ligne => ligne.StartsWith(source)).Select(ligne => ligne.Substring(source.Length)));
+        return string.Join(" ", sortie.ToString().Split(Environment.NewLine).Where(ligne => ligne.StartsWith(source)).Select(ligne => ligne.Substring(source.Length)));
     }
 
     [Fact]
@@ -33,20 +34,19 @@ public class voixScene1Tests
     }
 
     [Fact]
-    public void StopEtPhraseInconnue()
+    public void Stop()
     {
-        Assert.Equal("non reconnu : bonjour", Dire("", "bonjour"));
         Assert.Equal("Radio: chaine 1 Msg: message 1 Msg: stop Radio: stop", Dire("son", "radio", "message", "stop"));
     }
 
     [Fact]
     public void TempsEtEchap()
     {
-        Player.Frame(scene, null, 99f);
+        Player.Frame(scene, "escape", 99f);
+        Assert.True(Application.quit);
         Assert.Null(SceneManager.loaded);
         Player.Frame(scene, null, 1f);
         Assert.Equal("Scène 2", SceneManager.loaded);
-        Player.Frame(scene, "escape", 0f);
-        Assert.True(Application.quit);
+        Assert.Null(KeywordRecognizer.listening);
     }
 }
