@@ -12,6 +12,7 @@ public static class Player
 {
     public static voixScene1 Open()
     {
+        SceneManager.loaded = null;
         var scene = new voixScene1
         {
             choix = new Text(),

@@ -1,4 +1,4 @@
-// Stand-in for Unity and its speech recognition: only what voixScene1 calls.
+// Stand-in for Unity and its speech recognition.
 using System;
 
 namespace UnityEngine
